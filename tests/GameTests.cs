@@ -180,11 +180,12 @@ public class GameTests
         Play(Battle("E1209", "A1209").Concat(Pick(1, 1)).Append("click SAIKORO").ToArray());
 
         Assert.Equal("STOP", Get<Text>("SAIKORO").text);
-        var face = Get<Text>("text_kazu").text;
-        Assert.Contains(face, new[] { "1", "2", "3", "4", "5", "6" });
+        var faces = Enumerable.Range(0, 20).Select(_ => { Then("wait 0.02"); return Get<Text>("text_kazu").text; }).ToArray();
+        Assert.All(faces, face => Assert.Contains(face, new[] { "1", "2", "3", "4", "5", "6" }));
+        Assert.True(faces.Distinct().Count() > 1);
 
         Then("click SAIKORO");
-        face = Get<Text>("text_kazu").text;
+        var face = Get<Text>("text_kazu").text;
         Then("wait 0.1");
 
         Assert.Equal(face, Get<Text>("text_kazu").text);
