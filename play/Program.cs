@@ -77,7 +77,7 @@ public static class Program
         return null;
     }
 
-    public static string Screen()
+    static string Screen()
     {
         var screen = new StringBuilder();
         foreach (var o in Engine.Objects.Where(o => o.activeSelf))
