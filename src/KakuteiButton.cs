@@ -43,8 +43,11 @@ public class KakuteiButton : MonoBehaviour
             // e.g. "E1249" passes, "E1259" fails.
             if ((script1.Number[0] == 'E' || script1.Number[0] == 'A' || script1.Number[0] == 'C' || script1.Number[0] == 'M') && (script1.Number[1] == '1' || script1.Number[1] == '2') && (script1.Number[2] <= '9' && script1.Number[2] >= '0' && script1.Number[3] <= '4' && script1.Number[3] >= '0' && script1.Number[4] <= '9' && script1.Number[4] >= '0'))
             {
-                // Once set it stays true, even if the code is later changed to an invalid one.
                 Num1 = true;
+            }
+            else
+            {
+                Num1 = false;
             }
 
         }
@@ -61,11 +64,15 @@ public class KakuteiButton : MonoBehaviour
             {
                 Num2 = true;
             }
+            else
+            {
+                Num2 = false;
+            }
 
         }
         else
         {
-            script1.In = false;
+            script2.In = false;
         }
        
     }

@@ -95,12 +95,16 @@ public class GameTests
     [Fact]
     public void ConfirmWaitsForTwoValidCodes()
     {
-        Play("click StartButton", "type NumInput1 E1259", "type NumInput2 A1209", "click Kakutei");
+        Play("click StartButton", "type NumInput1 E1249", "type NumInput1 E1259", "type NumInput2 A1209", "click Kakutei");
 
         Assert.True(Shown("Kakutei"));
         Assert.False(Shown("VSStart"));
 
-        Then("type NumInput1 E1249");
+        Then("type NumInput1 E1249", "type NumInput2 A12X9", "click Kakutei");
+
+        Assert.False(Shown("VSStart"));
+
+        Then("type NumInput2 A1209");
         Then("click Kakutei");
 
         Assert.False(Shown("NumInput1") || Shown("NumInput2") || Shown("Kakutei"));
