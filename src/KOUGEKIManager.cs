@@ -1223,7 +1223,7 @@ public class KOUGEKIManager : MonoBehaviour
                         break;
                     case 8:
                         Damage = 100;
-                        WazaName.text = "十万ボルト";
+                        WazaName.text = "実効値十万ボルト";
                         KOUGEKI_sucsess[1] = true;
                         KOUGEKI_sucsess[2] = false;
                         KOUGEKI_sucsess[3] = false;
