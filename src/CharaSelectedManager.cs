@@ -66,8 +66,8 @@ public class CharaSelectedManager : MonoBehaviour
             {
                 // Subtracting 48, the code of '0', turns a digit character into its value; '7'
                 // becomes 7.
-                P1_Number[i] = (int)script1.Number[i + 1] - (int)48;
-                P2_Number[i] = (int)script2.Number[i + 1] - (int)48;
+                P1_Number[i] = script1.Number[i + 1] - 48;
+                P2_Number[i] = script2.Number[i + 1] - 48;
             }
 
 
