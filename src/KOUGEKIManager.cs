@@ -140,14 +140,14 @@ public class KOUGEKIManager : MonoBehaviour
 
 
     /// <summary>
-    /// Applies the technique chosen by player a (1 or 2; other values do nothing) for this
+    /// Applies the technique chosen by player (1 or 2; other values do nothing) for this
     /// character type. It shows the dice button, sets Damage, WazaName and the hit faces from that
     /// player's card, then clears the flag. The first-technique face sets here are the same as in
     /// SensiAttack, MajutuAttack and BomerAttack; only names and damage differ.
     /// </summary>
-    private void TateAttack(int a)
+    private void TateAttack(int player)
     {
-        if (a == 1)
+        if (player == 1)
         {
             // The first technique's variant comes from card index 2, with five variants, 0–4.
             if (scriptP1_1.P1_Waza1)
@@ -347,7 +347,7 @@ public class KOUGEKIManager : MonoBehaviour
 
         // Matches the player 1 block case for case, using P2_Number and the P2 flags. Changing one
         // table without the other makes the same card behave differently for each player.
-        if (a == 2)
+        if (player == 2)
         {
             if (scriptP2_1.P2_Waza1)
             {
@@ -525,13 +525,13 @@ public class KOUGEKIManager : MonoBehaviour
 
 
     /// <summary>
-    /// Same flow as TateAttack: player a's card picks the variant, and the flag is cleared after
+    /// Same flow as TateAttack: the player's card picks the variant, and the flag is cleared after
     /// the switch. Only names and damage differ on the first technique. On the second, cases 4–6
     /// hit on five faces rather than four.
     /// </summary>
-    private void SensiAttack(int a)
+    private void SensiAttack(int player)
     {
-        if (a == 1)
+        if (player == 1)
         {
             if (scriptP1_1.P1_Waza1)
             {
@@ -712,7 +712,7 @@ public class KOUGEKIManager : MonoBehaviour
         }
 
         // Player 2 copy of the Sensi tables. Keep it in step with the player 1 block.
-        if (a == 2)
+        if (player == 2)
         {
             if (scriptP2_1.P2_Waza1)
             {
@@ -891,9 +891,9 @@ public class KOUGEKIManager : MonoBehaviour
     /// Same flow as TateAttack, with the highest first-technique damage of the four types. The
     /// second-technique face sets match SensiAttack's.
     /// </summary>
-    private void MajutuAttack(int a)
+    private void MajutuAttack(int player)
     {
-        if (a == 1)
+        if (player == 1)
         {
             if (scriptP1_1.P1_Waza1)
             {
@@ -1075,7 +1075,7 @@ public class KOUGEKIManager : MonoBehaviour
         }
 
         // Player 2 copy of the Majutu tables. Keep it in step with the player 1 block.
-        if (a == 2)
+        if (player == 2)
         {
             if (scriptP2_1.P2_Waza1)
             {
@@ -1255,9 +1255,9 @@ public class KOUGEKIManager : MonoBehaviour
     /// Same flow as TateAttack. Several second-technique variants reuse one name with different
     /// face sets.
     /// </summary>
-    private void BomerAttack(int a)
+    private void BomerAttack(int player)
     {
-        if (a == 1)
+        if (player == 1)
         {
             if (scriptP1_1.P1_Waza1)
             {
@@ -1439,7 +1439,7 @@ public class KOUGEKIManager : MonoBehaviour
         }
 
         // Player 2 copy of the Bomer tables. Keep it in step with the player 1 block.
-        if (a == 2)
+        if (player == 2)
         {
             if (scriptP2_1.P2_Waza1)
             {
