@@ -58,15 +58,15 @@ public class KOUGEKIManager : MonoBehaviour
         // GameObject.Find only sees active objects with exactly this name. If either object is
         // missing, Find returns null and GetComponent throws here. Every later Update then throws
         // on the null reference.
-        this.script1 = GameObject.Find("ZyunManager").GetComponent<ZyunManager>();
-        this.script2 = GameObject.Find("CharaSelectedManager").GetComponent<CharaSelectedManager>();
+        script1 = GameObject.Find("ZyunManager").GetComponent<ZyunManager>();
+        script2 = GameObject.Find("CharaSelectedManager").GetComponent<CharaSelectedManager>();
         // Each button object must carry the matching script type: WAZA1 on the first-technique
         // buttons, WAZA2 on the second. A missing component leaves the field null, and Update
         // fails on its first frame.
-        this.scriptP1_1 = WAZA1_1.GetComponent<WAZA1>();
-        this.scriptP1_2 = WAZA1_2.GetComponent<WAZA2>();
-        this.scriptP2_1 = WAZA2_1.GetComponent<WAZA1>();
-        this.scriptP2_2 = WAZA2_2.GetComponent<WAZA2>();
+        scriptP1_1 = WAZA1_1.GetComponent<WAZA1>();
+        scriptP1_2 = WAZA1_2.GetComponent<WAZA2>();
+        scriptP2_1 = WAZA2_1.GetComponent<WAZA1>();
+        scriptP2_2 = WAZA2_2.GetComponent<WAZA2>();
 
     }
 
