@@ -140,7 +140,7 @@ public class KOUGEKIManager : MonoBehaviour
 
 
     /// <summary>
-    /// Applies the technique chosen by player (1 or 2; other values do nothing) for this
+    /// Applies the technique chosen by the given player (1 or 2; other values do nothing) for this
     /// character type. It shows the dice button, sets Damage, WazaName and the hit faces from that
     /// player's card, then clears the flag. The first-technique face sets here are the same as in
     /// SensiAttack, MajutuAttack and BomerAttack; only names and damage differ.
